@@ -8,8 +8,6 @@ using GeneXus.Application;
 using GeneXus.Utils;
 using GeneXus.Data;
 using GeneXus.Procedure;
-using GeneXus.XML;
-using GeneXus.Search;
 namespace GeneXus.Programs {
 	/// <summary>
 	/// Supplies the single export cursor. Its SQL text is built at run time from the filters, and

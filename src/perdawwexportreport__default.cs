@@ -5,11 +5,7 @@ using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
 using GeneXus.Programs;
-using GeneXus.Search;
 using GeneXus.Utils;
-using GeneXus.Web;
-using GeneXus.Security;
-using GeneXus.Services;
 using NpgsqlTypes;
 namespace GeneXus.Programs {
 	/// <summary>

@@ -1,0 +1,240 @@
+// Stand-in for the GeneXus runtime's collections: GxSimpleCollection<T> of plain values and
+// GXBaseCollection<T> of SDTs, both 1-based as the generated code reads them. Written from
+// their callers; not the vendor's code.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Xml.Linq;
+using GeneXus.Application;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace GeneXus.Utils
+{
+	public partial class GxSimpleCollection<T> : IGxSerializable, IEnumerable<T>
+	{
+		protected readonly List<T> items = new List<T>();
+
+		public int Count { get { return items.Count; } }
+
+		/// <summary>The item at a 1-based position.</summary>
+		public T Item( int index )
+		{
+			return items[index - 1];
+		}
+
+		public T GetNumeric( int index )
+		{
+			return items[index - 1];
+		}
+
+		public string GetString( int index )
+		{
+			return Convert.ToString(items[index - 1], System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+		public void Add( T item )
+		{
+			items.Add(item);
+		}
+
+		/// <summary>The 1-based position of item, 0 when it is not there.</summary>
+		public int IndexOf( T item )
+		{
+			return items.IndexOf(item) + 1;
+		}
+
+		public void RemoveItem( int index )
+		{
+			items.RemoveAt(index - 1);
+		}
+
+		public void Clear( )
+		{
+			items.Clear();
+		}
+
+		public IEnumerator<T> GetEnumerator( )
+		{
+			return items.GetEnumerator();
+		}
+
+		IEnumerator IEnumerable.GetEnumerator( )
+		{
+			return items.GetEnumerator();
+		}
+
+		public JToken ToJToken( )
+		{
+			return new JArray(items.Select(i => GxSerialization.ToJToken(i)));
+		}
+
+		public void FromJToken( JToken token )
+		{
+			items.Clear();
+			JArray a = token as JArray;
+			if ( a != null )
+				foreach ( JToken t in a )
+					items.Add((T)GxSerialization.FromJToken(t, typeof(T)));
+		}
+
+		public void ToXElement( XElement parent )
+		{
+			foreach ( T i in items )
+				parent.Add(new XElement("item", GxSerialization.ToText(i)));
+		}
+
+		public void FromXElement( XElement element )
+		{
+			items.Clear();
+			foreach ( XElement e in element.Elements() )
+				items.Add((T)GxSerialization.FromText(e.Value, typeof(T)));
+		}
+
+		public string ToJSonString( bool includeState = false )
+		{
+			return ToJToken().ToString(Formatting.None);
+		}
+
+		/// <summary>Replaces the items with those of a JSON array; false when the text does not parse.</summary>
+		public bool FromJSonString( string json, msglist messages = null )
+		{
+			return GxSerialization.Parse(json, messages, t => FromJToken(t));
+		}
+	}
+
+	public partial class GXBaseCollection<T> : IGxSerializable, IEnumerable<T> where T : GxUserType
+	{
+		protected readonly List<T> items = new List<T>();
+		protected IGxContext context;
+		readonly string elementName;
+
+		public GXBaseCollection( )
+		{
+			elementName = "Item";
+		}
+
+		public GXBaseCollection( IGxContext context, string elementName, string nameSpace )
+		{
+			this.context = context;
+			this.elementName = String.IsNullOrEmpty(elementName) ? "Item" : elementName;
+		}
+
+		public int Count { get { return items.Count; } }
+
+		/// <summary>The item at a 1-based position.</summary>
+		public T Item( int index )
+		{
+			return items[index - 1];
+		}
+
+		/// <summary>Adds item at the end, or before the 1-based position index when it is given.</summary>
+		public void Add( T item, int index = 0 )
+		{
+			if ( index > 0 && index <= items.Count )
+				items.Insert(index - 1, item);
+			else
+				items.Add(item);
+		}
+
+		public void RemoveItem( int index )
+		{
+			items.RemoveAt(index - 1);
+		}
+
+		public void Clear( )
+		{
+			items.Clear();
+		}
+
+		public IEnumerator<T> GetEnumerator( )
+		{
+			return items.GetEnumerator();
+		}
+
+		IEnumerator IEnumerable.GetEnumerator( )
+		{
+			return items.GetEnumerator();
+		}
+
+		T NewItem( )
+		{
+			var ctor = typeof(T).GetConstructor(new[] { typeof(IGxContext) });
+			return ctor != null ? (T)ctor.Invoke(new object[] { context }) : Activator.CreateInstance<T>();
+		}
+
+		public JToken ToJToken( )
+		{
+			return new JArray(items.Select(i => i.ToJToken()));
+		}
+
+		public void FromJToken( JToken token )
+		{
+			items.Clear();
+			JArray a = token as JArray;
+			if ( a != null )
+				foreach ( JToken t in a )
+				{
+					T item = NewItem();
+					item.FromJToken(t);
+					items.Add(item);
+				}
+		}
+
+		public void ToXElement( XElement parent )
+		{
+			foreach ( T i in items )
+			{
+				XElement e = new XElement(elementName);
+				i.ToXElement(e);
+				parent.Add(e);
+			}
+		}
+
+		public void FromXElement( XElement element )
+		{
+			items.Clear();
+			foreach ( XElement e in element.Elements() )
+			{
+				T item = NewItem();
+				item.FromXElement(e);
+				items.Add(item);
+			}
+		}
+
+		public string ToJSonString( bool includeState = false )
+		{
+			return ToJToken().ToString(Formatting.None);
+		}
+
+		public bool FromJSonString( string json, msglist messages = null )
+		{
+			return GxSerialization.Parse(json, messages, t => FromJToken(t));
+		}
+
+		public string ToXml( bool includeHeader, bool includeState, string name, string nameSpace )
+		{
+			XElement root = new XElement(name);
+			ToXElement(root);
+			return root.ToString(SaveOptions.DisableFormatting);
+		}
+
+		public bool FromXml( string xml, msglist messages, string name, string nameSpace )
+		{
+			if ( String.IsNullOrWhiteSpace(xml) )
+				return false;
+			try
+			{
+				FromXElement(XElement.Parse(xml));
+				return true;
+			}
+			catch ( System.Xml.XmlException e )
+			{
+				if ( messages != null )
+					messages.addItem(e.Message);
+				return false;
+			}
+		}
+	}
+}
