@@ -108,8 +108,6 @@ namespace GeneXus.Application
 		{
 			if ( HttpContext != null )
 				return HttpContext.Request.PhysicalApplicationPath;
-			if ( HttpRuntime.AppDomainAppPath != null )
-				return HttpRuntime.AppDomainAppPath;
 			return Environment.CurrentDirectory;
 		}
 	}

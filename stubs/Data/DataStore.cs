@@ -40,13 +40,28 @@ namespace GeneXus.Data.NTier
 			object ds;
 			if ( !context.Items.TryGetValue(Prefix + name, out ds) )
 			{
-				string cs = ConfigurationManager.AppSettings["Connection-" + name];
-				if ( String.IsNullOrEmpty(cs) )
-					throw new ConfigurationErrorsException("The setting Connection-" + name + " is missing from the config file.");
-				ds = new GxDataStore(name, cs);
+				ds = new GxDataStore(name, ConnectionString(name));
 				context.Items[Prefix + name] = ds;
 			}
 			return (IGxDataStore)ds;
+		}
+
+		/// <summary>
+		/// The setting Connection-NAME. Outside a web request it is also looked up in the
+		/// program's own config file, since on Mono the first use of System.Web hides that file's
+		/// appSettings from ConfigurationManager.
+		/// </summary>
+		public static string ConnectionString( string name )
+		{
+			string cs = ConfigurationManager.AppSettings["Connection-" + name];
+			if ( String.IsNullOrEmpty(cs) && System.Web.HttpContext.Current == null )
+			{
+				KeyValueConfigurationElement e = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings["Connection-" + name];
+				cs = e == null ? null : e.Value;
+			}
+			if ( String.IsNullOrEmpty(cs) )
+				throw new ConfigurationErrorsException("The setting Connection-" + name + " is missing from the config file.");
+			return cs;
 		}
 
 		public static void CloseConnections( IGxContext context )

@@ -43,7 +43,7 @@ namespace GeneXus.Office
 			{
 				string path = fileName;
 				if ( !Path.IsPathRooted(path) )
-					path = Path.Combine(System.Web.HttpRuntime.AppDomainAppPath ?? Environment.CurrentDirectory, path);
+					path = Path.Combine(System.Web.HttpContext.Current != null ? System.Web.HttpRuntime.AppDomainAppPath : Environment.CurrentDirectory, path);
 				FileInfo file = new FileInfo(path);
 				if ( !file.Directory.Exists )
 					throw new DirectoryNotFoundException("Could not find a part of the path \"" + path + "\".");
