@@ -222,19 +222,7 @@ namespace GeneXus.Utils
 
 		public bool FromXml( string xml, msglist messages, string name, string nameSpace )
 		{
-			if ( String.IsNullOrWhiteSpace(xml) )
-				return false;
-			try
-			{
-				FromXElement(XElement.Parse(xml));
-				return true;
-			}
-			catch ( System.Xml.XmlException e )
-			{
-				if ( messages != null )
-					messages.addItem(e.Message);
-				return false;
-			}
+			return GxSerialization.ParseXml(xml, messages, e => FromXElement(e));
 		}
 	}
 }

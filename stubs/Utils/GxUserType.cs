@@ -108,19 +108,7 @@ namespace GeneXus.Utils
 		/// <summary>Loads the fields from XML; false (and nothing loaded) when it does not parse.</summary>
 		public virtual bool FromXml( string xml, msglist messages, string name, string nameSpace )
 		{
-			if ( String.IsNullOrWhiteSpace(xml) )
-				return false;
-			try
-			{
-				FromXElement(XElement.Parse(xml));
-				return true;
-			}
-			catch ( System.Xml.XmlException e )
-			{
-				if ( messages != null )
-					messages.addItem(e.Message);
-				return false;
-			}
+			return GxSerialization.ParseXml(xml, messages, e => FromXElement(e));
 		}
 	}
 
@@ -143,6 +131,23 @@ namespace GeneXus.Utils
 				return true;
 			}
 			catch ( JsonException e )
+			{
+				if ( messages != null )
+					messages.addItem(e.Message);
+				return false;
+			}
+		}
+
+		internal static bool ParseXml( string xml, msglist messages, Action<XElement> load )
+		{
+			if ( String.IsNullOrWhiteSpace(xml) )
+				return false;
+			try
+			{
+				load(XElement.Parse(xml));
+				return true;
+			}
+			catch ( System.Xml.XmlException e )
 			{
 				if ( messages != null )
 					messages.addItem(e.Message);
