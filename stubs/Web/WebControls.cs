@@ -1,0 +1,242 @@
+// Stand-in for the GeneXus runtime's web controls: the form, the grid (rendered on the server
+// as an HTML table) and the user controls the work-with page uses, each rendered as plain HTML
+// with the few lines of script of GxWebStd that post the page's form:
+//   pagination bar (dvelop.dvpaginationbar): posts <NAME>.CHANGEPAGE with <NAME>_Selectedpage
+//     = Previous | Next | Last | a page number;
+//   column dropdowns (dvelop.gxbootstrap.ddogridtitlesettingsm): per column, sort up/down and
+//     its filter, posting <NAME>.ONOPTIONCLICKED with <NAME>_Activeeventkey (<#OrderASC#>,
+//     <#OrderDSC#>, <#Filter#>), _Selectedcolumn, _Filteredtext_get, _Filteredtextto_get and
+//     _Selectedvalue_get (the sort value; or the exact value; or a JSON array of the codes);
+//   panel (dvelop.gxbootstrap.panel_al): its title; InNewWindow: opens Target in a new window
+//     when its OpenWindow method was called; any other control: an empty placeholder.
+// Written from the callers; not the vendor's code.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Http;
+using Newtonsoft.Json.Linq;
+
+namespace GeneXus.WebControls
+{
+	public class GXWebForm
+	{
+		public string Caption = "";
+	}
+
+	public class GXWebColumn
+	{
+		internal readonly Dictionary<string, object> Properties = new Dictionary<string, object>();
+
+		public void AddObjectProperty( string name, object value )
+		{
+			Properties[name] = value;
+		}
+
+		internal bool Visible
+		{
+			get { object v; return !Properties.TryGetValue("Visible", out v) || Convert.ToString(v).Trim() != "0"; }
+		}
+	}
+
+	public class GXWebRow
+	{
+		internal readonly List<KeyValuePair<string, string>> Cells = new List<KeyValuePair<string, string>>();
+
+		/// <summary>Adds the next cell: props[0] is its control name, props[1] its text.</summary>
+		public void AddColumnProperties( string type, Object[] props )
+		{
+			Cells.Add(new KeyValuePair<string, string>(Convert.ToString(props[0]), Convert.ToString(props[1])));
+		}
+	}
+
+	public class GXWebGrid
+	{
+		readonly Dictionary<string, object> properties = new Dictionary<string, object>();
+		readonly List<GXWebColumn> columns = new List<GXWebColumn>();
+		readonly List<GXWebRow> rows = new List<GXWebRow>();
+
+		public GXWebGrid( IGxContext context )
+		{
+		}
+
+		public void AddObjectProperty( string name, object value )
+		{
+			properties[name] = value;
+		}
+
+		public void AddColumnProperties( GXWebColumn column )
+		{
+			columns.Add(column);
+		}
+
+		public void AddRow( GXWebRow row )
+		{
+			rows.Add(row);
+		}
+
+		public void ClearRows( )
+		{
+			rows.Clear();
+		}
+
+		/// <summary>A table: a header of the column titles, then one line per row; hidden columns are left out.</summary>
+		public void Render( IGxContext context, string internalName, string className )
+		{
+			StringBuilder sb = new StringBuilder();
+			sb.Append("<table id=\"").Append(GxWebStd.Encode(internalName)).Append("\" class=\"").Append(GxWebStd.Encode(className)).Append("\"><thead><tr>");
+			foreach ( GXWebColumn c in columns.Where(c => c.Visible) )
+			{
+				object title;
+				c.Properties.TryGetValue("Title", out title);
+				sb.Append("<th>").Append(GxWebStd.Encode(Convert.ToString(title))).Append("</th>");
+			}
+			sb.Append("</tr></thead>\n<tbody>\n");
+			foreach ( GXWebRow r in rows )
+			{
+				sb.Append("<tr class=\"GridRow\">");
+				for ( int i = 0; i < r.Cells.Count; i++ )
+				{
+					if ( i < columns.Count && !columns[i].Visible )
+						continue;
+					sb.Append("<td id=\"").Append(GxWebStd.Encode(r.Cells[i].Key)).Append("\">").Append(GxWebStd.Encode(r.Cells[i].Value)).Append("</td>");
+				}
+				sb.Append("</tr>\n");
+			}
+			sb.Append("</tbody></table>\n");
+			context.WriteHtmlText(sb.ToString());
+		}
+	}
+
+	public class GXUserControl
+	{
+		readonly Dictionary<string, string> properties = new Dictionary<string, string>();
+
+		public void SetProperty( string name, object value )
+		{
+			properties[name] = Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+		/// <summary>A property changed by an event; the page rendered after it shows the change.</summary>
+		public void SendProperty( IGxContext context, string prefix, bool isMasterPage, string internalName, string propName, string value )
+		{
+			SetProperty(propName, value);
+		}
+
+		string Get( string name )
+		{
+			string v;
+			return properties.TryGetValue(name, out v) ? v ?? "" : "";
+		}
+
+		static string Item( string[] list, int i )
+		{
+			return i < list.Length ? list[i] : "";
+		}
+
+		static string E( string s )
+		{
+			return GxWebStd.Encode(s);
+		}
+
+		static string Button( string caption, string onclick, bool enabled )
+		{
+			return "<button type=\"button\"" + (enabled ? " onclick=\"" + E(onclick) + "\"" : " disabled") + ">" + E(caption) + "</button>";
+		}
+
+		public void Render( IGxContext context, string controlType, string internalName, string containerName )
+		{
+			StringBuilder sb = new StringBuilder("<div id=\"" + E(containerName) + "\" class=\"" + E(Get("Class")) + "\">");
+			switch ( controlType )
+			{
+				case "dvelop.gxbootstrap.panel_al":
+					sb.Append("<h1>").Append(E(Get("Title"))).Append("</h1>");
+					break;
+				case "dvelop.dvpaginationbar":
+					RenderPaginationBar(sb, internalName);
+					break;
+				case "dvelop.gxbootstrap.ddogridtitlesettingsm":
+					RenderDropDowns(sb, internalName);
+					break;
+				case "innewwindow":
+					if ( context.GetWebResponse().UserControlMethods.Contains(containerName + ".OpenWindow") )
+						sb.Append("<script>window.open(").Append(System.Web.HttpUtility.JavaScriptStringEncode(Get("Target"), true)).Append(", \"_blank\");</script>");
+					break;
+			}
+			context.WriteHtmlText(sb.Append("</div>\n").ToString());
+		}
+
+		void RenderPaginationBar( StringBuilder sb, string name )
+		{
+			int current, count;
+			Int32.TryParse(Get("Currentpage"), out current);
+			Int32.TryParse(Get("Pagecount"), out count);
+			string field = name + "_Selectedpage";
+			sb.Append("<input type=\"hidden\" name=\"").Append(E(field)).Append("\" value=\"\">");
+			if ( count <= 0 )
+			{
+				sb.Append("<span>").Append(E(Get("Emptygridcaption"))).Append("</span>");
+				return;
+			}
+			Func<string, string> go = page => "gx_set('" + field + "','" + page + "');" + GxWebStd.PostEvent(name.ToUpperInvariant() + ".CHANGEPAGE");
+			sb.Append(Button(Get("Previous"), go("Previous"), current > 1));
+			for ( int p = Math.Max(1, current - 2); p <= Math.Min(count, current + 2); p++ )
+				sb.Append(Button(p.ToString(), go(p.ToString()), p != current));
+			sb.Append(Button(Get("Next"), go("Next"), current < count));
+			sb.Append(Button(Get("Last"), go("Last"), current < count));
+			sb.Append(" <span>").Append(E(Get("Caption").Replace("<CURRENT_PAGE>", current.ToString()).Replace("<TOTAL_PAGES>", count.ToString()))).Append("</span>");
+		}
+
+		/// <summary>
+		/// One dropdown per column of Columnids; the pipe-separated properties give, per column, its
+		/// title (Caption), sort value, filter type and range, data list (Dynamic: an exact value;
+		/// FixedValues with multiple selection: check boxes of Datalistfixedvalues "code:text,...")
+		/// and the current values (Filteredtext_set, Filteredtextto_set, Selectedvalue_set).
+		/// </summary>
+		void RenderDropDowns( StringBuilder sb, string name )
+		{
+			foreach ( string f in new[] { "Activeeventkey", "Selectedcolumn", "Filteredtext_get", "Filteredtextto_get", "Selectedvalue_get" } )
+				sb.Append("<input type=\"hidden\" name=\"").Append(E(name + "_" + f)).Append("\" value=\"\">");
+			Func<string, string[]> list = p => Get(p).Split('|');
+			string[] ids = list("Columnids"), titles = list("Caption"), sorts = list("Columnssortvalues"), filters = list("Includefilter"),
+				types = list("Filtertype"), ranges = list("Filterisrange"), datalists = list("Includedatalist"), listTypes = list("Datalisttype"),
+				fixedValues = list("Datalistfixedvalues"), texts = list("Filteredtext_set"), textsTo = list("Filteredtextto_set"), selected = list("Selectedvalue_set");
+			string[] sorted = Get("Sortedstatus").Split(':');
+			for ( int i = 0; i < ids.Length; i++ )
+			{
+				string col = ids[i], prefix = name + "_" + col + "_";
+				string js = "gx_ddo('" + name + "','" + col + "',";
+				string mark = (sorted.Length == 2 && sorted[0].Trim() == Item(sorts, i)) ? (sorted[1] == "DSC" ? " \u25bc" : " \u25b2") : "";
+				sb.Append("\n<details class=\"DDO\" id=\"").Append(E(prefix + "DDO")).Append("\"><summary>").Append(E(Item(titles, i) + mark)).Append("</summary>");
+				sb.Append(Button("\u25b2", js + "'<#OrderASC#>','" + Item(sorts, i) + "')", true));
+				sb.Append(Button("\u25bc", js + "'<#OrderDSC#>','" + Item(sorts, i) + "')", true));
+				if ( Item(filters, i) == "T" )
+				{
+					sb.Append("<br><input type=\"text\" name=\"").Append(E(prefix + "Filteredtext")).Append("\" value=\"").Append(E(Item(texts, i))).Append("\" placeholder=\"").Append(Item(ranges, i) == "T" ? "De" : "Contém").Append("\">");
+					if ( Item(ranges, i) == "T" )
+						sb.Append("<input type=\"text\" name=\"").Append(E(prefix + "Filteredtextto")).Append("\" value=\"").Append(E(Item(textsTo, i))).Append("\" placeholder=\"Até\">");
+				}
+				if ( Item(datalists, i) == "T" && Item(listTypes, i) == "FixedValues" )
+				{
+					List<string> chosen = new List<string>();
+					try { chosen = JArray.Parse(Item(selected, i)).Select(t => t.ToString()).ToList(); } catch ( Exception ) { }
+					foreach ( string pair in Item(fixedValues, i).Split(',') )
+					{
+						int colon = pair.IndexOf(':');
+						string code = colon < 0 ? pair : pair.Substring(0, colon), text = colon < 0 ? pair : pair.Substring(colon + 1);
+						sb.Append("<br><label><input type=\"checkbox\" name=\"").Append(E(prefix + "Sel")).Append("\" value=\"").Append(E(code)).Append("\"")
+							.Append(chosen.Contains(code) ? " checked" : "").Append(">").Append(E(text)).Append("</label>");
+					}
+				}
+				else if ( Item(datalists, i) == "T" )
+				{
+					sb.Append("<br><input type=\"text\" name=\"").Append(E(prefix + "Selectedvalue")).Append("\" value=\"").Append(E(Item(selected, i))).Append("\" placeholder=\"Valor exato\">");
+				}
+				if ( Item(filters, i) == "T" || Item(datalists, i) == "T" )
+					sb.Append("<br>").Append(Button("Filtrar", js + "'<#Filter#>','')", true));
+				sb.Append("</details>");
+			}
+		}
+	}
+}

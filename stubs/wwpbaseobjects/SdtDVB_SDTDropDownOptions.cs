@@ -1,0 +1,31 @@
+// Stand-in for the WorkWithPlus base objects: the dropdown option SDTs the work-with page
+// declares (saved filters list, title icons) and the transaction context. Only their
+// construction is used by the page; the manage-filters code adds what it reads.
+// Written from their callers; not the vendor's code.
+using System;
+using GeneXus.Application;
+using GeneXus.Utils;
+
+namespace GeneXus.Programs.wwpbaseobjects
+{
+	public partial class SdtDVB_SDTDropDownOptionsData_Item : GxUserType
+	{
+		public SdtDVB_SDTDropDownOptionsData_Item( IGxContext context ) : base(context)
+		{
+		}
+	}
+
+	public partial class SdtDVB_SDTDropDownOptionsTitleSettingsIcons : GxUserType
+	{
+		public SdtDVB_SDTDropDownOptionsTitleSettingsIcons( IGxContext context ) : base(context)
+		{
+		}
+	}
+
+	public partial class SdtWWPTransactionContext : GxUserType
+	{
+		public SdtWWPTransactionContext( IGxContext context ) : base(context)
+		{
+		}
+	}
+}
