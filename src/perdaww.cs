@@ -140,6 +140,16 @@ namespace GeneXus.Programs {
 				/* Execute user event: 'DoExportReport' */
 				E16202 ();
 			}
+			else if ( StringUtil.StrCmp(sEvt, "DDO_GRIDCOLUMNSSELECTOR.ONCOLUMNSCHANGED") == 0 )
+			{
+				/* Execute user event: Ddo_gridcolumnsselector.Oncolumnschanged */
+				E19202 ();
+			}
+			else if ( StringUtil.StrCmp(sEvt, "DDO_MANAGEFILTERS.ONOPTIONCLICKED") == 0 )
+			{
+				/* Execute user event: Ddo_managefilters.Onoptionclicked */
+				E20202 ();
+			}
 			/* Any other event (REFRESH, Enter in the full text field) only refreshes the grid. */
 		}
 
@@ -171,6 +181,8 @@ namespace GeneXus.Programs {
 			GxWebStd.gx_button_ctrl( context, bttBtnexportreport_Internalname, "PDF", bttBtnexportreport_Jsonclick, 1, "ButtonExcel");
 			GxWebStd.gx_button_ctrl( context, bttBtneditcolumns_Internalname, "Selecionar colunas", bttBtneditcolumns_Jsonclick, bttBtneditcolumns_Enabled, "ButtonColumns");
 			/* User Defined Control */
+			ucDdo_managefilters.SetProperty("Caption", Ddo_managefilters_Caption);
+			ucDdo_managefilters.SetProperty("Dropdownoptionsdata", AV23ManageFiltersData.ToJSonString(false));
 			ucDdo_managefilters.Render(context, "dvelop.gxbootstrap.ddoregular", Ddo_managefilters_Internalname, "DDO_MANAGEFILTERSContainer");
 			GxWebStd.gx_single_line_edit( context, edtavFilterfulltext_Internalname, AV15FilterFullText, edtavFilterfulltext_Enabled, "Filter", "Pesquisar");
 			GxWebStd.gx_div_end( context);
@@ -276,6 +288,9 @@ namespace GeneXus.Programs {
 			ucGridpaginationbar.SetProperty("Pagecount", subGrid_fnc_Pagecount( ));
 			ucGridpaginationbar.Render(context, "dvelop.dvpaginationbar", Gridpaginationbar_Internalname, "GRIDPAGINATIONBARContainer");
 			/* User Defined Control */
+			ucDdo_gridcolumnsselector.SetProperty("Caption", Ddo_gridcolumnsselector_Caption);
+			ucDdo_gridcolumnsselector.SetProperty("Buttonid", bttBtneditcolumns_Internalname);
+			ucDdo_gridcolumnsselector.SetProperty("Columnsselectorvalues", Ddo_gridcolumnsselector_Columnsselectorvalues);
 			ucDdo_gridcolumnsselector.Render(context, "dvelop.gxbootstrap.ddogridcolumnsselector", Ddo_gridcolumnsselector_Internalname, "DDO_GRIDCOLUMNSSELECTORContainer");
 			/* User Defined Control */
 			ucInnewwindow1.Render(context, "innewwindow", Innewwindow1_Internalname, "INNEWWINDOW1Container");
@@ -687,6 +702,8 @@ namespace GeneXus.Programs {
 				returnInSub = true;
 				if (true) return;
 			}
+			AV18ColumnsSelectorXML = AV20ColumnsSelector.ToXml(false, true, "WWPColumnsSelector", "PelneTra");
+			AV22Session.Set("PerdaWWColumnsSelector", AV18ColumnsSelectorXML);
 			if ( StringUtil.StrCmp(AV7HTTPRequest.Method, "GET") == 0 )
 			{
 				/* Execute user subroutine: 'LOADGRIDSTATE' */
@@ -864,6 +881,20 @@ namespace GeneXus.Programs {
 				returnInSub = true;
 				if (true) return;
 			}
+			/* Execute user subroutine: 'LOADCOLUMNSSELECTOR' */
+			S152 ();
+			if ( returnInSub )
+			{
+				returnInSub = true;
+				if (true) return;
+			}
+			/* Execute user subroutine: 'LOADSAVEDFILTERS' */
+			S162 ();
+			if ( returnInSub )
+			{
+				returnInSub = true;
+				if (true) return;
+			}
 		}
 
 		protected void E18202( )
@@ -873,6 +904,167 @@ namespace GeneXus.Programs {
 			AV89Delete = "Excluir";
 			AV93Display = "Visualizar";
 			sendrow_432( ) ;
+		}
+
+		protected void E19202( )
+		{
+			/* Ddo_gridcolumnsselector_Oncolumnschanged Routine */
+			returnInSub = false;
+			/* Execute user subroutine: 'INITIALIZECOLUMNSSELECTOR' */
+			S112 ();
+			if ( returnInSub )
+			{
+				returnInSub = true;
+				if (true) return;
+			}
+			/* The posted choice, merged into the page's columns: their names and positions stay. */
+			AV21ColumnsSelectorAux = new GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector(context);
+			AV21ColumnsSelectorAux.FromJSonString(Ddo_gridcolumnsselector_Columnsselectorvalues, null);
+			new GeneXus.Programs.wwpbaseobjects.wwp_columnselector_updatecolumns(context ).execute( ref  AV21ColumnsSelectorAux, ref  AV20ColumnsSelector) ;
+			AV18ColumnsSelectorXML = AV20ColumnsSelector.ToXml(false, true, "WWPColumnsSelector", "PelneTra");
+			new GeneXus.Programs.wwpbaseobjects.savecolumnsselectorstate(context ).execute(  "PerdaWWColumnsSelector",  AV18ColumnsSelectorXML) ;
+			AV22Session.Set("PerdaWWColumnsSelector", AV18ColumnsSelectorXML);
+			gxgrGrid_refresh( subGrid_Rows, AV15FilterFullText, AV97sdtSessao, AV25ManageFiltersExecutionStep, AV20ColumnsSelector, AV40TFPerdaData, AV41TFPerdaData_To, AV34TFPerdaUsuNom, AV35TFPerdaUsuNom_Sel, AV37TFPerdaCliente, AV38TFPerdaCliente_Sel, AV46TFPerdaRevenda_Sels, AV48TFProdutosCod, AV49TFProdutosCod_Sel, AV51TFProdutosAplicacao, AV52TFProdutosAplicacao_Sel, AV54TFProdutosMedida, AV55TFProdutosMedida_Sel, AV57TFProdutosGrupo, AV58TFProdutosGrupo_Sel, AV60TFProdutosDescricao, AV61TFProdutosDescricao_Sel, AV63TFPerdaPreco, AV64TFPerdaPreco_To, AV66TFPerdaVolume, AV67TFPerdaVolume_To, AV69TFPerdaLojaConc, AV70TFPerdaLojaConc_Sel, AV73TFPerdaMarca_Sels, AV75TFPerdaModeloConc, AV76TFPerdaModeloConc_Sel, AV78TFPerdaPrecoConc, AV79TFPerdaPrecoConc_To, AV82TFPerdaMotivoPerd_Sels, AV100Pgmname, AV12OrderedBy, AV13OrderedDsc) ;
+		}
+
+		protected void E20202( )
+		{
+			/* Ddo_managefilters_Onoptionclicked Routine */
+			returnInSub = false;
+			if ( StringUtil.StrCmp(Ddo_managefilters_Activeeventkey, "<#Clean#>") == 0 )
+			{
+				/* Execute user subroutine: 'CLEANFILTERS' */
+				S172 ();
+				if ( returnInSub )
+				{
+					returnInSub = true;
+					if (true) return;
+				}
+				subgrid_firstpage( ) ;
+			}
+			else if ( StringUtil.StrCmp(Ddo_managefilters_Activeeventkey, "<#Save#>") == 0 )
+			{
+				CallWebObject(formatLink("wwpbaseobjects.savefilteras.aspx") + "?key=PerdaWWFilters&gridstate=" + StringUtil.Trim( AV100Pgmname) + "GridState&return=" + formatLink("perdaww.aspx"));
+			}
+			else if ( StringUtil.StrCmp(Ddo_managefilters_Activeeventkey, "<#Manage#>") == 0 )
+			{
+				CallWebObject(formatLink("wwpbaseobjects.managefilters.aspx") + "?key=PerdaWWFilters&return=" + formatLink("perdaww.aspx"));
+			}
+			else
+			{
+				GXt_char15 = AV24ManageFiltersXml;
+				new GeneXus.Programs.wwpbaseobjects.wwp_managefiltersgetfilter(context ).execute(  "PerdaWWFilters",  Ddo_managefilters_Activeeventkey, out  GXt_char15) ;
+				AV24ManageFiltersXml = GXt_char15;
+				if ( String.IsNullOrEmpty(StringUtil.RTrim( AV24ManageFiltersXml)) )
+				{
+					GX_msglist.addItem("O filtro selecionado não existe mais.");
+				}
+				else
+				{
+					AV25ManageFiltersExecutionStep = 1;
+					/* Execute user subroutine: 'CLEANFILTERS' */
+					S172 ();
+					if ( returnInSub )
+					{
+						returnInSub = true;
+						if (true) return;
+					}
+					AV10GridState.FromXml(AV24ManageFiltersXml, null, "WWPGridState", "PelneTra");
+					AV10GridState.gxTpr_Currentpage = 1;
+					new GeneXus.Programs.wwpbaseobjects.savegridstate(context ).execute(  AV100Pgmname+"GridState",  AV10GridState.ToXml(false, true, "WWPGridState", "PelneTra")) ;
+					/* Execute user subroutine: 'LOADGRIDSTATE' */
+					S122 ();
+					if ( returnInSub )
+					{
+						returnInSub = true;
+						if (true) return;
+					}
+					AV25ManageFiltersExecutionStep = 0;
+				}
+			}
+		}
+
+		protected void S152( )
+		{
+			/* 'LOADCOLUMNSSELECTOR' Routine */
+			if ( AV20ColumnsSelector.gxTpr_Columns.Count == 0 )
+			{
+				if ( StringUtil.StrCmp(AV22Session.Get("PerdaWWColumnsSelector"), "") != 0 )
+				{
+					AV18ColumnsSelectorXML = AV22Session.Get("PerdaWWColumnsSelector");
+					AV20ColumnsSelector.FromXml(AV18ColumnsSelectorXML, null, "WWPColumnsSelector", "PelneTra");
+				}
+				if ( AV20ColumnsSelector.gxTpr_Columns.Count < 16 )
+				{
+					/* Execute user subroutine: 'INITIALIZECOLUMNSSELECTOR' */
+					S112 ();
+					if ( returnInSub )
+					{
+						returnInSub = true;
+						if (true) return;
+					}
+					AV18ColumnsSelectorXML = AV20ColumnsSelector.ToXml(false, true, "WWPColumnsSelector", "PelneTra");
+					AV22Session.Set("PerdaWWColumnsSelector", AV18ColumnsSelectorXML);
+				}
+			}
+			edtPerdaData_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV20ColumnsSelector.gxTpr_Columns.Item(1)).gxTpr_Isvisible ? 1 : 0);
+			edtPerdaUsuNom_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV20ColumnsSelector.gxTpr_Columns.Item(2)).gxTpr_Isvisible ? 1 : 0);
+			edtPerdaCliente_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV20ColumnsSelector.gxTpr_Columns.Item(3)).gxTpr_Isvisible ? 1 : 0);
+			cmbPerdaRevenda_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV20ColumnsSelector.gxTpr_Columns.Item(4)).gxTpr_Isvisible ? 1 : 0);
+			edtProdutosCod_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV20ColumnsSelector.gxTpr_Columns.Item(5)).gxTpr_Isvisible ? 1 : 0);
+			edtProdutosAplicacao_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV20ColumnsSelector.gxTpr_Columns.Item(6)).gxTpr_Isvisible ? 1 : 0);
+			edtProdutosMedida_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV20ColumnsSelector.gxTpr_Columns.Item(7)).gxTpr_Isvisible ? 1 : 0);
+			edtProdutosGrupo_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV20ColumnsSelector.gxTpr_Columns.Item(8)).gxTpr_Isvisible ? 1 : 0);
+			edtProdutosDescricao_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV20ColumnsSelector.gxTpr_Columns.Item(9)).gxTpr_Isvisible ? 1 : 0);
+			edtPerdaPreco_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV20ColumnsSelector.gxTpr_Columns.Item(10)).gxTpr_Isvisible ? 1 : 0);
+			edtPerdaVolume_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV20ColumnsSelector.gxTpr_Columns.Item(11)).gxTpr_Isvisible ? 1 : 0);
+			edtPerdaLojaConc_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV20ColumnsSelector.gxTpr_Columns.Item(12)).gxTpr_Isvisible ? 1 : 0);
+			cmbPerdaMarca_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV20ColumnsSelector.gxTpr_Columns.Item(13)).gxTpr_Isvisible ? 1 : 0);
+			edtPerdaModeloConc_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV20ColumnsSelector.gxTpr_Columns.Item(14)).gxTpr_Isvisible ? 1 : 0);
+			edtPerdaPrecoConc_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV20ColumnsSelector.gxTpr_Columns.Item(15)).gxTpr_Isvisible ? 1 : 0);
+			cmbPerdaMotivoPerd_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV20ColumnsSelector.gxTpr_Columns.Item(16)).gxTpr_Isvisible ? 1 : 0);
+			Ddo_gridcolumnsselector_Columnsselectorvalues = AV20ColumnsSelector.ToJSonString(false);
+		}
+
+		protected void S162( )
+		{
+			/* 'LOADSAVEDFILTERS' Routine */
+			new GeneXus.Programs.wwpbaseobjects.wwp_managefiltersloadsavedfilters(context ).execute(  "PerdaWWFilters", out  AV23ManageFiltersData) ;
+		}
+
+		protected void S172( )
+		{
+			/* 'CLEANFILTERS' Routine */
+			AV15FilterFullText = "";
+			AV40TFPerdaData = DateTime.MinValue;
+			AV41TFPerdaData_To = DateTime.MinValue;
+			AV34TFPerdaUsuNom = "";
+			AV35TFPerdaUsuNom_Sel = "";
+			AV37TFPerdaCliente = "";
+			AV38TFPerdaCliente_Sel = "";
+			AV46TFPerdaRevenda_Sels.Clear();
+			AV48TFProdutosCod = "";
+			AV49TFProdutosCod_Sel = "";
+			AV51TFProdutosAplicacao = "";
+			AV52TFProdutosAplicacao_Sel = "";
+			AV54TFProdutosMedida = "";
+			AV55TFProdutosMedida_Sel = "";
+			AV57TFProdutosGrupo = "";
+			AV58TFProdutosGrupo_Sel = "";
+			AV60TFProdutosDescricao = "";
+			AV61TFProdutosDescricao_Sel = "";
+			AV63TFPerdaPreco = 0;
+			AV64TFPerdaPreco_To = 0;
+			AV66TFPerdaVolume = 0;
+			AV67TFPerdaVolume_To = 0;
+			AV69TFPerdaLojaConc = "";
+			AV70TFPerdaLojaConc_Sel = "";
+			AV73TFPerdaMarca_Sels.Clear();
+			AV75TFPerdaModeloConc = "";
+			AV76TFPerdaModeloConc_Sel = "";
+			AV78TFPerdaPrecoConc = 0;
+			AV79TFPerdaPrecoConc_To = 0;
+			AV82TFPerdaMotivoPerd_Sels.Clear();
 		}
 
 		protected void S112( )
@@ -1293,6 +1485,8 @@ namespace GeneXus.Programs {
 			AV8TrnContext = new GeneXus.Programs.wwpbaseobjects.SdtWWPTransactionContext(context);
 			ucDdo_managefilters = new GXUserControl();
 			Ddo_managefilters_Caption = "";
+			Ddo_gridcolumnsselector_Caption = "";
+			GXt_char15 = "";
 			BackMsgLst = new GeneXus.Application.msglist();
 			LclMsgLst = new GeneXus.Application.msglist();
 			ROClassString = "";
@@ -1335,7 +1529,9 @@ namespace GeneXus.Programs {
 			Dvpanel_tableheader_Title = "Perdas";
 			bttBtnexport_Jsonclick = "'DOEXPORT'";
 			bttBtnexportreport_Jsonclick = "'DOEXPORTREPORT'";
-			bttBtneditcolumns_Enabled = 0;
+			bttBtneditcolumns_Enabled = 1;
+			Ddo_gridcolumnsselector_Caption = "Selecionar colunas";
+			Ddo_managefilters_Caption = "Filtros";
 			edtavFilterfulltext_Enabled = 1;
 			edtPerdaData_Visible = 1;
 			edtPerdaUsuNom_Visible = 1;
@@ -1499,6 +1695,8 @@ namespace GeneXus.Programs {
 		private string Ddo_grid_Selectedvalue_set ;
 		private string Ddo_grid_Sortedstatus ;
 		private string Ddo_managefilters_Caption ;
+		private string Ddo_gridcolumnsselector_Caption ;
+		private string GXt_char15 ;
 		private string Dvpanel_tableheader_Title ;
 		private string Gridpaginationbar_Class ;
 		private string Gridpaginationbar_Previous ;

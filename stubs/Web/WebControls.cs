@@ -7,6 +7,12 @@
 //     its filter, posting <NAME>.ONOPTIONCLICKED with <NAME>_Activeeventkey (<#OrderASC#>,
 //     <#OrderDSC#>, <#Filter#>), _Selectedcolumn, _Filteredtext_get, _Filteredtextto_get and
 //     _Selectedvalue_get (the sort value; or the exact value; or a JSON array of the codes);
+//   columns selector (dvelop.gxbootstrap.ddogridcolumnsselector): a check box per column of
+//     Columnsselectorvalues (the selector's JSON), opened by the button Buttonid; Apply posts
+//     <NAME>.ONCOLUMNSCHANGED with <NAME>_Columnsselectorvalues, the JSON with the choice;
+//   dropdown of options (dvelop.gxbootstrap.ddoregular): an entry per option of
+//     Dropdownoptionsdata (JSON [{"Title","Eventkey"}]) posting <NAME>.ONOPTIONCLICKED with
+//     <NAME>_Activeeventkey;
 //   panel (dvelop.gxbootstrap.panel_al): its title; InNewWindow: opens Target in a new window
 //     when its OpenWindow method was called; any other control: an empty placeholder.
 // Written from the callers; not the vendor's code.
@@ -159,6 +165,12 @@ namespace GeneXus.WebControls
 				case "dvelop.gxbootstrap.ddogridtitlesettingsm":
 					RenderDropDowns(sb, internalName);
 					break;
+				case "dvelop.gxbootstrap.ddogridcolumnsselector":
+					RenderColumnsSelector(sb, internalName);
+					break;
+				case "dvelop.gxbootstrap.ddoregular":
+					RenderOptions(sb, internalName);
+					break;
 				case "innewwindow":
 					if ( context.GetWebResponse().UserControlMethods.Contains(containerName + ".OpenWindow") )
 						sb.Append("<script>window.open(").Append(System.Web.HttpUtility.JavaScriptStringEncode(Get("Target"), true)).Append(", \"_blank\");</script>");
@@ -186,6 +198,42 @@ namespace GeneXus.WebControls
 			sb.Append(Button(Get("Next"), go("Next"), current < count));
 			sb.Append(Button(Get("Last"), go("Last"), current < count));
 			sb.Append(" <span>").Append(E(Get("Caption").Replace("<CURRENT_PAGE>", current.ToString()).Replace("<TOTAL_PAGES>", count.ToString()))).Append("</span>");
+		}
+
+		static string Js( string s )
+		{
+			return System.Web.HttpUtility.JavaScriptStringEncode(s, true);
+		}
+
+		void RenderColumnsSelector( StringBuilder sb, string name )
+		{
+			sb.Append("<input type=\"hidden\" name=\"").Append(E(name + "_Columnsselectorvalues")).Append("\" value=\"\">");
+			JArray columns = new JArray();
+			try { columns = (JArray)JObject.Parse(Get("Columnsselectorvalues"))["Columns"] ?? new JArray(); } catch ( Exception ) { }
+			string panel = name + "_Panel";
+			sb.Append("<details id=\"").Append(E(panel)).Append("\" data-columns=\"").Append(E(Get("Columnsselectorvalues"))).Append("\"><summary>").Append(E(Get("Caption"))).Append("</summary>");
+			foreach ( JToken c in columns )
+			{
+				string title = (string)c["Displayname"];
+				sb.Append("<label><input type=\"checkbox\" name=\"").Append(E(name + "_Column")).Append("\" value=\"").Append(E((string)c["Columnname"])).Append("\"")
+					.Append((bool?)c["Isvisible"] == true ? " checked" : "").Append(">").Append(E(String.IsNullOrEmpty(title) ? (string)c["Columnname"] : title)).Append("</label><br>");
+			}
+			sb.Append(Button("Aplicar", "var d=document.getElementById(" + Js(panel) + "),o=JSON.parse(d.getAttribute('data-columns')),b=d.querySelectorAll('input[type=checkbox]');" +
+				"o.Columns.forEach(function(c,i){c.Isvisible=b[i].checked;});gx_set(" + Js(name + "_Columnsselectorvalues") + ",JSON.stringify(o));" + GxWebStd.PostEvent(name.ToUpperInvariant() + ".ONCOLUMNSCHANGED"), true));
+			sb.Append("</details>");
+			if ( Get("Buttonid").Length > 0 )
+				sb.Append("<script>document.getElementById(").Append(Js(Get("Buttonid"))).Append(").onclick=function(){var d=document.getElementById(").Append(Js(panel)).Append(");d.open=!d.open;};</script>");
+		}
+
+		void RenderOptions( StringBuilder sb, string name )
+		{
+			sb.Append("<input type=\"hidden\" name=\"").Append(E(name + "_Activeeventkey")).Append("\" value=\"\">");
+			JArray options = new JArray();
+			try { options = JArray.Parse(Get("Dropdownoptionsdata")); } catch ( Exception ) { }
+			sb.Append("<details class=\"DDO\"><summary>").Append(E(Get("Caption"))).Append("</summary>");
+			foreach ( JToken o in options )
+				sb.Append("<br>").Append(Button((string)o["Title"], "gx_set(" + Js(name + "_Activeeventkey") + "," + Js((string)o["Eventkey"]) + ");" + GxWebStd.PostEvent(name.ToUpperInvariant() + ".ONOPTIONCLICKED"), true));
+			sb.Append("</details>");
 		}
 
 		/// <summary>
