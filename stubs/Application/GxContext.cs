@@ -21,7 +21,6 @@ namespace GeneXus.Application
 		void CloseConnections( );
 		void SetSubmitInitialConfig( IGxContext context );
 		void SetDefaultTheme( string theme );
-		string GetPhysicalPath( );
 		IDictionary<string, object> Items { get; }
 	}
 
@@ -102,22 +101,12 @@ namespace GeneXus.Application
 		{
 			Theme = theme;
 		}
-
-		/// <summary>The web folder under ASP.NET, else the working folder.</summary>
-		public string GetPhysicalPath( )
-		{
-			if ( HttpContext != null )
-				return HttpContext.Request.PhysicalApplicationPath;
-			return Environment.CurrentDirectory;
-		}
 	}
 
 	public interface IGxSession
 	{
 		string Get( string key );
 		void Set( string key, string value );
-		void Remove( string key );
-		void Destroy( );
 	}
 
 	/// <summary>String values in the ASP.NET session, or in memory outside a request.</summary>
@@ -150,22 +139,6 @@ namespace GeneXus.Application
 				_web[key] = value;
 			else
 				_local[key] = value;
-		}
-
-		public void Remove( string key )
-		{
-			if ( _web != null )
-				_web.Remove(key);
-			else
-				_local.Remove(key);
-		}
-
-		public void Destroy( )
-		{
-			if ( _web != null )
-				_web.Clear();
-			else
-				_local.Clear();
 		}
 	}
 

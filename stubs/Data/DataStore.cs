@@ -77,8 +77,6 @@ namespace GeneXus.Data.NTier
 	public static class GxErrorMask
 	{
 		public const int GX_NOMASK = 0;
-		public const int GX_MASKNOTFOUND = 1;
-		public const int GX_MASKDUPKEY = 2;
 		public const int GX_MASKLOOPLOCK = 4;
 	}
 
@@ -93,7 +91,6 @@ namespace GeneXus.Data.NTier
 		string getVarchar( int column );
 		double getDouble( int column );
 		short getShort( int column );
-		int getInt( int column );
 		long getLong( int column );
 		DateTime getGXDate( int column );
 		Guid getGuid( int column );
@@ -393,12 +390,6 @@ namespace GeneXus.Data.NTier
 		{
 			object v = Value(column);
 			return v == null ? (short)0 : System.Convert.ToInt16(v, CultureInfo.InvariantCulture);
-		}
-
-		public int getInt( int column )
-		{
-			object v = Value(column);
-			return v == null ? 0 : System.Convert.ToInt32(v, CultureInfo.InvariantCulture);
 		}
 
 		public long getLong( int column )

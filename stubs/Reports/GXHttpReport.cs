@@ -70,7 +70,6 @@ namespace GeneXus.Printer
 			SetFont("Helvetica", 10, false);
 		}
 
-		public float PageWidth { get { return document.PageSize.Width; } }
 		public float PageHeight { get { return document.PageSize.Height; } }
 		public int PageCount { get; private set; }
 

@@ -39,17 +39,6 @@ namespace GeneXus.Utils
 			items.Add(item);
 		}
 
-		/// <summary>The 1-based position of item, 0 when it is not there.</summary>
-		public int IndexOf( T item )
-		{
-			return items.IndexOf(item) + 1;
-		}
-
-		public void RemoveItem( int index )
-		{
-			items.RemoveAt(index - 1);
-		}
-
 		public void Clear( )
 		{
 			items.Clear();
@@ -136,11 +125,6 @@ namespace GeneXus.Utils
 				items.Insert(index - 1, item);
 			else
 				items.Add(item);
-		}
-
-		public void RemoveItem( int index )
-		{
-			items.RemoveAt(index - 1);
 		}
 
 		public void Clear( )
