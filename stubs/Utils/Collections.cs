@@ -12,7 +12,8 @@ using Newtonsoft.Json.Linq;
 
 namespace GeneXus.Utils
 {
-	public partial class GxSimpleCollection<T> : IGxSerializable, IEnumerable<T>
+	/// <summary>The list both collections keep; positions are 1-based.</summary>
+	public abstract class GxCollection<T> : IEnumerable<T>
 	{
 		protected readonly List<T> items = new List<T>();
 
@@ -22,16 +23,6 @@ namespace GeneXus.Utils
 		public T Item( int index )
 		{
 			return items[index - 1];
-		}
-
-		public T GetNumeric( int index )
-		{
-			return items[index - 1];
-		}
-
-		public string GetString( int index )
-		{
-			return Convert.ToString(items[index - 1], System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public void Add( T item )
@@ -52,6 +43,19 @@ namespace GeneXus.Utils
 		IEnumerator IEnumerable.GetEnumerator( )
 		{
 			return items.GetEnumerator();
+		}
+	}
+
+	public partial class GxSimpleCollection<T> : GxCollection<T>, IGxSerializable
+	{
+		public T GetNumeric( int index )
+		{
+			return items[index - 1];
+		}
+
+		public string GetString( int index )
+		{
+			return Convert.ToString(items[index - 1], System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public JToken ToJToken( )
@@ -93,9 +97,8 @@ namespace GeneXus.Utils
 		}
 	}
 
-	public partial class GXBaseCollection<T> : IGxSerializable, IEnumerable<T> where T : GxUserType
+	public partial class GXBaseCollection<T> : GxCollection<T>, IGxSerializable where T : GxUserType
 	{
-		protected readonly List<T> items = new List<T>();
 		protected IGxContext context;
 		readonly string elementName;
 
@@ -108,38 +111,6 @@ namespace GeneXus.Utils
 		{
 			this.context = context;
 			this.elementName = String.IsNullOrEmpty(elementName) ? "Item" : elementName;
-		}
-
-		public int Count { get { return items.Count; } }
-
-		/// <summary>The item at a 1-based position.</summary>
-		public T Item( int index )
-		{
-			return items[index - 1];
-		}
-
-		/// <summary>Adds item at the end, or before the 1-based position index when it is given.</summary>
-		public void Add( T item, int index = 0 )
-		{
-			if ( index > 0 && index <= items.Count )
-				items.Insert(index - 1, item);
-			else
-				items.Add(item);
-		}
-
-		public void Clear( )
-		{
-			items.Clear();
-		}
-
-		public IEnumerator<T> GetEnumerator( )
-		{
-			return items.GetEnumerator();
-		}
-
-		IEnumerator IEnumerable.GetEnumerator( )
-		{
-			return items.GetEnumerator();
 		}
 
 		T NewItem( )

@@ -81,7 +81,7 @@ namespace GeneXus.Programs.wwpbaseobjects
 			SdtDVB_SDTDropDownOptionsData_Item item = new SdtDVB_SDTDropDownOptionsData_Item(context);
 			item.gxTpr_Title = title;
 			item.gxTpr_Eventkey = eventKey;
-			data.Add(item, 0);
+			data.Add(item);
 		}
 
 		public override void initialize( )
