@@ -124,11 +124,11 @@ namespace GeneXus.Http
 				(enabled == 0 ? " disabled" : " onclick=\"" + Encode(PostEvent(eventName)) + "\"") + ">" + Encode(caption) + "</button>\n");
 		}
 
-		/// <summary>A text input posted as internalName; Enter in it posts the form (a refresh).</summary>
+		/// <summary>A text input posted as internalName; a change of it (Enter, or leaving it edited) posts the form (a refresh).</summary>
 		public static void gx_single_line_edit( IGxContext context, string internalName, string value, int enabled, string className, string placeholder )
 		{
 			context.WriteHtmlText("<input type=\"text\" id=\"" + Encode(internalName) + "\" name=\"" + Encode(internalName) + "\" value=\"" + Encode(value) + "\" class=\"" + Encode(className) +
-				"\" placeholder=\"" + Encode(placeholder) + "\"" + (enabled == 0 ? " disabled" : "") + ">\n");
+				"\" placeholder=\"" + Encode(placeholder) + "\"" + (enabled == 0 ? " disabled" : " onchange=\"" + Encode(PostEvent("REFRESH")) + "\"") + ">\n");
 		}
 	}
 }
