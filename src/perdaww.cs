@@ -806,8 +806,8 @@ namespace GeneXus.Programs {
 				}
 				else if ( StringUtil.StrCmp(Ddo_grid_Selectedcolumn, "PerdaVolume") == 0 )
 				{
-					AV66TFPerdaVolume = (short)(NumberUtil.Val( Ddo_grid_Filteredtext_get, "."));
-					AV67TFPerdaVolume_To = (short)(NumberUtil.Val( Ddo_grid_Filteredtextto_get, "."));
+					AV66TFPerdaVolume = (short)(Math.Min(Math.Max(NumberUtil.Val( Ddo_grid_Filteredtext_get, "."), short.MinValue), short.MaxValue));
+					AV67TFPerdaVolume_To = (short)(Math.Min(Math.Max(NumberUtil.Val( Ddo_grid_Filteredtextto_get, "."), short.MinValue), short.MaxValue));
 				}
 				else if ( StringUtil.StrCmp(Ddo_grid_Selectedcolumn, "PerdaLojaConc") == 0 )
 				{
@@ -843,6 +843,8 @@ namespace GeneXus.Programs {
 		protected void E15202( )
 		{
 			/* 'DoExport' Routine */
+			/* Execute user subroutine: 'SAVEGRIDSTATE' */
+			S132 ();
 			new perdawwexport(context ).execute( out  AV16ExcelFilename, out  AV17ErrorMessage) ;
 			if ( StringUtil.StrCmp(AV16ExcelFilename, "") != 0 )
 			{

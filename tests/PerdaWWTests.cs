@@ -227,6 +227,13 @@ namespace Perda.Tests
 			Assert.Equal(new[] { "Casa B", "Loja A", "Loja C" }, b.Col("PERDACLIENTE"));
 			b.Filter("PerdaMarca", "", "", "[]");
 			Assert.Equal(4, b.Col("PERDACLIENTE").Count);
+			// Text that is no number or date (a decimal comma, a five-digit year) leaves the filter out; a too big quantity finds nothing.
+			b.Filter("PerdaPreco", "60,5");
+			Assert.Equal(4, b.Col("PERDACLIENTE").Count);
+			b.Filter("PerdaData", "01/03/20260");
+			Assert.Equal(4, b.Col("PERDACLIENTE").Count);
+			b.Filter("PerdaVolume", "40000");
+			Assert.Empty(b.Col("PERDACLIENTE"));
 		}
 
 		[Fact]
@@ -266,16 +273,23 @@ namespace Perda.Tests
 			Assert.Equal("Página 2 de 3", b.Caption);
 			Assert.Equal("C15", b.Col("PERDACLIENTE")[0]);
 			Assert.Contains("value=\"01/01/2026\"", b.Html);
-			b.Post("'DOEXPORT'");
-			Assert.EndsWith(".xlsx", b.Location);
-			string path = Path.Combine(Environment.CurrentDirectory, b.Location);
-			using ( ExcelPackage package = new ExcelPackage(new FileInfo(path)) )
+			Func<List<string>> exported = ( ) =>
 			{
-				ExcelWorksheet sheet = package.Workbook.Worksheets[1];
-				List<string> clientes = Enumerable.Range(1, sheet.Dimension.End.Row).Select(r => Convert.ToString(sheet.Cells[r, 3].Value)?.Trim()).Where(c => c != null && Regex.IsMatch(c, "^C\\d\\d$")).ToList();
-				Assert.Equal(Enumerable.Range(1, 25).Reverse().Select(i => "C" + i.ToString("00")), clientes);
-			}
-			File.Delete(path);
+				Assert.EndsWith(".xlsx", b.Location);
+				string path = Path.Combine(Environment.CurrentDirectory, b.Location);
+				using ( ExcelPackage package = new ExcelPackage(new FileInfo(path)) )
+				{
+					ExcelWorksheet sheet = package.Workbook.Worksheets[1];
+					List<string> clientes = Enumerable.Range(1, sheet.Dimension.End.Row).Select(r => Convert.ToString(sheet.Cells[r, 3].Value)?.Trim()).Where(c => c != null && Regex.IsMatch(c, "^C\\d\\d$")).ToList();
+					File.Delete(path);
+					return clientes;
+				}
+			};
+			b.Post("'DOEXPORT'");
+			Assert.Equal(Enumerable.Range(1, 25).Reverse().Select(i => "C" + i.ToString("00")), exported());
+			// A search typed and then the Excel button: the export takes the new search.
+			b.Post("'DOEXPORT'", "vFILTERFULLTEXT", "C07");
+			Assert.Equal(new[] { "C07" }, exported());
 		}
 
 		[Fact]

@@ -172,7 +172,7 @@ namespace GeneXus.Application
 			}
 			if ( y < 100 )
 				y += 2000;
-			if ( m < 1 || m > 12 || d < 1 || d > DateTime.DaysInMonth(y, m) )
+			if ( y < 1 || y > 9999 || m < 1 || m > 12 || d < 1 || d > DateTime.DaysInMonth(y, m) )
 				return DateTime.MinValue;
 			return new DateTime(y, m, d);
 		}

@@ -16,7 +16,8 @@ namespace GeneXus.Procedure
 	/// <summary>
 	/// A report procedure served at NAME.aspx. ASP.NET builds it with its parameterless
 	/// constructor; ProcessRequest hands the request (and so the web session) to its context and
-	/// runs webExecute, which draws on a printer and answers with SendDocument.
+	/// runs webExecute, which draws on a printer and answers with SendDocument; the context's
+	/// connections are closed after it, also when it fails.
 	/// </summary>
 	public abstract partial class GXHttpReport : GXProcedure, IHttpHandler, IRequiresSessionState
 	{
@@ -26,7 +27,14 @@ namespace GeneXus.Procedure
 		{
 			context.HttpContext = httpContext;
 			IsMain = true;
-			webExecute();
+			try
+			{
+				webExecute();
+			}
+			finally
+			{
+				context.CloseConnections();
+			}
 		}
 
 		public abstract void webExecute( );

@@ -89,7 +89,7 @@ namespace GeneXus.Utils
 			NumberFormatInfo nfi = new NumberFormatInfo();
 			nfi.NumberDecimalSeparator = String.IsNullOrEmpty(decSep) ? "." : decSep;
 			decimal value;
-			return Decimal.TryParse(s.Trim(), NumberStyles.Number, nfi, out value) ? value : 0;
+			return Decimal.TryParse(s.Trim(), NumberStyles.Number & ~NumberStyles.AllowThousands, nfi, out value) ? value : 0;
 		}
 	}
 

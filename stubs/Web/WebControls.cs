@@ -14,7 +14,8 @@
 //     Dropdownoptionsdata (JSON [{"Title","Eventkey"}]) posting <NAME>.ONOPTIONCLICKED with
 //     <NAME>_Activeeventkey;
 //   panel (dvelop.gxbootstrap.panel_al): its title; InNewWindow: opens Target in a new window
-//     when its OpenWindow method was called; any other control: an empty placeholder.
+//     when its OpenWindow method was called (in this window when the browser blocks the new
+//     one); any other control: an empty placeholder.
 // Written from the callers; not the vendor's code.
 using System;
 using System.Collections.Generic;
@@ -173,7 +174,7 @@ namespace GeneXus.WebControls
 					break;
 				case "innewwindow":
 					if ( context.GetWebResponse().UserControlMethods.Contains(containerName + ".OpenWindow") )
-						sb.Append("<script>window.open(").Append(System.Web.HttpUtility.JavaScriptStringEncode(Get("Target"), true)).Append(", \"_blank\");</script>");
+						sb.Append("<script>if(!window.open(").Append(Js(Get("Target"))).Append(", \"_blank\"))location.href=").Append(Js(Get("Target"))).Append(";</script>");
 					break;
 			}
 			context.WriteHtmlText(sb.Append("</div>\n").ToString());

@@ -3,7 +3,7 @@
 // "WWPSavedFilters." + key as a JSON array [{"Name":..,"GridState":..}]. Here are the
 // procedures the work-with page calls and the two plain popups:
 //   wwpbaseobjects.savefilteras.aspx?key=K&gridstate=G&return=URL: asks a name, saves the
-//     session's grid state G under it, then returns to URL;
+//     session's grid state G under it, then returns to URL (a page of this site);
 //   wwpbaseobjects.managefilters.aspx?key=K&return=URL: lists the saved filters; delete one.
 // Written from their callers; not the vendor's code.
 using System;
@@ -55,6 +55,13 @@ namespace GeneXus.Programs.wwpbaseobjects
 		}
 
 		internal static string Encode( string s ) { return E(s); }
+
+		/// <summary>The page to return to: a link to a page of this site (NAME.aspx, with its query), else the site's root.</summary>
+		internal static string Back( HttpRequest r )
+		{
+			string url = r["return"] ?? "";
+			return System.Text.RegularExpressions.Regex.IsMatch(url, @"^[\w.\-]+\.aspx(\?\S*)?\z") ? url : "/";
+		}
 	}
 
 	/// <summary>The dropdown options: clean, save as, manage, then one per saved filter (its name is its event key).</summary>
@@ -116,7 +123,7 @@ namespace GeneXus.Programs.wwpbaseobjects
 		public void ProcessRequest( HttpContext context )
 		{
 			HttpRequest r = context.Request;
-			string key = r["key"] ?? "", name = (r.Form["name"] ?? "").Trim(), back = r["return"] ?? "";
+			string key = r["key"] ?? "", name = (r.Form["name"] ?? "").Trim(), back = WWPSavedFilters.Back(r);
 			string message = "";
 			if ( r.HttpMethod == "POST" )
 			{
@@ -162,7 +169,7 @@ namespace GeneXus.Programs.wwpbaseobjects
 			foreach ( JToken f in list )
 				sb.Append("<tr><td class=\"FilterName\">").Append(WWPSavedFilters.Encode((string)f["Name"])).Append("</td><td><form method=\"post\">").Append(WWPSavedFilters.Hidden(r, "key", "return"))
 					.Append("<button type=\"submit\" name=\"delete\" value=\"").Append(WWPSavedFilters.Encode((string)f["Name"])).Append("\">Excluir</button></form></td></tr>");
-			sb.Append("</table><a href=\"").Append(WWPSavedFilters.Encode(r["return"] ?? "")).Append("\">Voltar</a>");
+			sb.Append("</table><a href=\"").Append(WWPSavedFilters.Encode(WWPSavedFilters.Back(r))).Append("\">Voltar</a>");
 			WWPSavedFilters.Page(context, "Gerenciar filtros", sb.ToString());
 		}
 	}
