@@ -2,7 +2,7 @@
 // as an HTML table) and the user controls the work-with page uses, each rendered as plain HTML
 // with the few lines of script of GxWebStd that post the page's form:
 //   pagination bar (dvelop.dvpaginationbar): posts <NAME>.CHANGEPAGE with <NAME>_Selectedpage
-//     = Previous | Next | Last | a page number;
+//     = Previous | Next | Last | a page number (the first page and those near the current one);
 //   column dropdowns (dvelop.gxbootstrap.ddogridtitlesettingsm): per column, sort up/down and
 //     its filter, posting <NAME>.ONOPTIONCLICKED with <NAME>_Activeeventkey (<#OrderASC#>,
 //     <#OrderDSC#>, <#Filter#>), _Selectedcolumn, _Filteredtext_get, _Filteredtextto_get and
@@ -194,6 +194,8 @@ namespace GeneXus.WebControls
 			}
 			Func<string, string> go = page => "gx_set('" + field + "','" + page + "');" + GxWebStd.PostEvent(name.ToUpperInvariant() + ".CHANGEPAGE");
 			sb.Append(Button(Get("Previous"), go("Previous"), current > 1));
+			if ( current > 3 )
+				sb.Append(Button("1", go("1"), true));
 			for ( int p = Math.Max(1, current - 2); p <= Math.Min(count, current + 2); p++ )
 				sb.Append(Button(p.ToString(), go(p.ToString()), p != current));
 			sb.Append(Button(Get("Next"), go("Next"), current < count));
