@@ -35,28 +35,28 @@ namespace GeneXus.Programs {
 			if ( StringUtil.StrCmp(AV7HTTPRequest.Method, "POST") == 0 )
 			{
 				/* A posted event: the state comes back in the form, then the event runs. */
-				STRUP430( ) ;
-				EVT432( ) ;
+				STRUP200( ) ;
+				EVT202( ) ;
 			}
 			else
 			{
-				START432( ) ;
+				START202( ) ;
 			}
 			if ( ! context.WillRedirect( ) )
 			{
-				WS432( ) ;
+				WS202( ) ;
 			}
 			cleanup();
 		}
 
-		protected void START432( )
+		protected void START202( )
 		{
 			before_start_formulas( ) ;
 			/* Execute Start event if defined. */
 			E12202 ();
 		}
 
-		protected void STRUP430( )
+		protected void STRUP200( )
 		{
 			before_start_formulas( ) ;
 			/* The signed-in user is read from the session on every request, never from the form. */
@@ -115,7 +115,7 @@ namespace GeneXus.Programs {
 			}
 		}
 
-		protected void EVT432( )
+		protected void EVT202( )
 		{
 			sEvt = StringUtil.Upper( cgiGet( "_EventName"));
 			EvtGridId = cgiGet( "_EventGridId");
@@ -153,23 +153,23 @@ namespace GeneXus.Programs {
 			/* Any other event (REFRESH, Enter in the full text field) only refreshes the grid. */
 		}
 
-		protected void WS432( )
+		protected void WS202( )
 		{
 			GxWebStd.gx_html_headers( context, Form.Caption);
 			GxWebStd.gx_form_open( context, formatLink("perdaww.aspx"));
-			WB430( ) ;
+			WB200( ) ;
 			SendCloseFormHiddens( ) ;
 			send_integrity_footer_hashes( ) ;
 			GxWebStd.gx_form_close( context);
 		}
 
-		protected void WB430( )
+		protected void WB200( )
 		{
 			if ( nGXsfl_43_Loaded == 0 )
 			{
 				/* The grid was not loaded by the event: load it now (Refresh, then Load per row). */
 				GRID_nCurrentRecord = 0;
-				RF432( ) ;
+				RF202( ) ;
 			}
 			GxWebStd.gx_div_start( context, divLayoutmaintable_Internalname, "Section");
 			/* User Defined Control */
@@ -379,13 +379,13 @@ namespace GeneXus.Programs {
 										 short AV12OrderedBy ,
 										 bool AV13OrderedDsc )
 		{
-			/* The arguments are the page's own variables, which RF432 reads. */
+			/* The arguments are the page's own variables, which RF202 reads. */
 			GRID_nCurrentRecord = 0;
-			RF432( ) ;
+			RF202( ) ;
 			send_integrity_footer_hashes( ) ;
 		}
 
-		protected void RF432( )
+		protected void RF202( )
 		{
 			GridContainer.ClearRows( ) ;
 			bGXsfl_43_Refreshing = true;
@@ -1511,7 +1511,6 @@ namespace GeneXus.Programs {
 			);
 			// The program name is set after the field reset, so it ends up as "PerdaWW" and not as
 			// an empty string.
-			AV100Pgmname = "PerdaWW";
 			AV100Pgmname = "PerdaWW";
 			// The error code is reset so later checks do not see a leftover value from an earlier
 			// call on the same context.

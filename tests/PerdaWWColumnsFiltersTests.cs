@@ -21,7 +21,7 @@ namespace Perda.Tests
 		public void ProcessRequest( HttpContext context ) { context.Session[key] = value; }
 	}
 
-	/// <summary>J6 (visible columns) and J7 (manage filters), through the handlers as the web host runs them.</summary>
+	/// <summary>Visible columns and manage filters, through the handlers as the web host runs them.</summary>
 	public class PerdaWWColumnsFiltersTests
 	{
 		static readonly string[] All = { "Data", "Consultor", "Cliente", "Revenda", "Cod", "Aplicação", "Medida", "Grupo", "Descrição", "Preço", "Qtde. Perdida", "Loja Conc.", "Marca", "Modelo Conc", "Preço Conc", "Motivo" };
@@ -78,7 +78,7 @@ namespace Perda.Tests
 		}
 
 		[Fact]
-		public void J6_HiddenColumnsLeaveTheGridAndTheExportAndComeBack( )
+		public void HiddenColumnsLeaveTheGridAndTheExportAndComeBack( )
 		{
 			TestDb.Clear();
 			TestDb.Insert("ana", "Loja A", new DateTime(2026, 3, 1), marca: "Pirelli");
@@ -102,7 +102,7 @@ namespace Perda.Tests
 		}
 
 		[Fact]
-		public void J6_ASavedSelectorWithFewerColumnsKeepsTheNewOnesVisible( )
+		public void ASavedSelectorWithFewerColumnsKeepsTheNewOnesVisible( )
 		{
 			TestDb.Clear();
 			Browser b = new Browser().SignIn("ana");
@@ -116,7 +116,7 @@ namespace Perda.Tests
 		}
 
 		[Fact]
-		public void J7_SaveCleanApplyAndDeleteAFilter( )
+		public void SaveCleanApplyAndDeleteAFilter( )
 		{
 			TestDb.Clear();
 			TestDb.Insert("ana", "Loja A", new DateTime(2026, 3, 10), marca: "Pirelli");

@@ -15,7 +15,7 @@ using Xunit;
 namespace Perda.Tests
 {
 	/// <summary>
-	/// The PDF report (J10), run the way the web server runs it: GET perdawwexportreport.aspx
+	/// The PDF report, run the way the web server runs it: GET perdawwexportreport.aspx
 	/// through its IHttpHandler, with the user and the grid state in the web session; the PDF it
 	/// answers is read back with pdftotext (poppler-utils).
 	/// </summary>

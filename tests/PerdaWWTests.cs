@@ -126,7 +126,7 @@ namespace Perda.Tests
 		}
 
 		[Fact]
-		public void J1_J11_SignedInUserSeesOwnRowsOnePageWithDescriptions( )
+		public void SignedInUserSeesOwnRowsOnePageWithDescriptions( )
 		{
 			TestDb.Clear();
 			Rows(12);
@@ -148,7 +148,7 @@ namespace Perda.Tests
 		}
 
 		[Fact]
-		public void J2_PagingMovesThroughThePagesAndStopsAtTheEnds( )
+		public void PagingMovesThroughThePagesAndStopsAtTheEnds( )
 		{
 			TestDb.Clear();
 			Rows(25);
@@ -172,7 +172,7 @@ namespace Perda.Tests
 		}
 
 		[Fact]
-		public void J2_LastOnAnExactMultipleOfThePageSize( )
+		public void LastOnAnExactMultipleOfThePageSize( )
 		{
 			TestDb.Clear();
 			Rows(20);
@@ -187,7 +187,7 @@ namespace Perda.Tests
 		}
 
 		[Fact]
-		public void J3_FullTextNarrowsTheRowsAlsoByADomainDescription( )
+		public void FullTextNarrowsTheRowsAlsoByADomainDescription( )
 		{
 			TestDb.Clear();
 			Rows(15);
@@ -203,7 +203,7 @@ namespace Perda.Tests
 		}
 
 		[Fact]
-		public void J4_ColumnFiltersDateTextExactPriceAndTwoBrands( )
+		public void ColumnFiltersDateTextExactPriceAndTwoBrands( )
 		{
 			TestDb.Clear();
 			TestDb.Insert("ana", "Loja A", new DateTime(2026, 3, 10), marca: "Pirelli", preco: 50m);
@@ -237,7 +237,7 @@ namespace Perda.Tests
 		}
 
 		[Fact]
-		public void J5_EachColumnSortsBothWays( )
+		public void EachColumnSortsBothWays( )
 		{
 			TestDb.Clear();
 			TestDb.Insert("ana", "B", new DateTime(2026, 3, 2), preco: 30m, marca: "Dunlop");
@@ -258,7 +258,7 @@ namespace Perda.Tests
 		}
 
 		[Fact]
-		public void J8_J9_GridStateIsRestoredAndExportedWithTheSameRows( )
+		public void GridStateIsRestoredAndExportedWithTheSameRows( )
 		{
 			TestDb.Clear();
 			Rows(25);

@@ -54,8 +54,7 @@ namespace GeneXus.Programs {
             return 2 ;
          }
          // Writes the new offset to a hidden field as a whole number with up to 15 digits, no
-         // decimals and "." as the separator. This is the only place in this method where the
-         // offset is stored for the page. This method also puts it on the grid container.
+         // decimals and "." as the separator, and puts it on the grid container as well.
          GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
          GridContainer.AddObjectProperty("GRID_nFirstRecordOnPage", GRID_nFirstRecordOnPage);
          // The grid is redrawn here only in full AJAX mode. In other modes only the offset and
