@@ -253,8 +253,9 @@ namespace GeneXus.Programs {
 												 2, 7, 10, 7, 10, 7, 8, 8, 7, 7, 7, 7, 3, 7, 7, 7, 7, 7, 7, 7, 7, 7, 7, 6, 6, 2, 2, 7, 7, 3, 7, 7, 6, 6, 3, 7, 7, 10, 7, 10, 7, 7, 7, 7, 7, 6, 2, 7, 10, 7, 10, 6, 10, 8, 10, 2, 10
 												 }
 			});
-			// The full-text filter only gets a trailing '%', so it matches values that start with
-			// the text the user typed. For example, "abc" becomes "abc%".
+			// The full-text filter gets a trailing '%' here and a leading one in the SQL, so it
+			// matches values that hold the text the user typed anywhere. For example, "abc"
+			// becomes "abc%".
 			lV84Perdawwds_1_filterfulltext = StringUtil.Concat( StringUtil.RTrim( AV84Perdawwds_1_filterfulltext), "%", "");
 			// The text filters are right-trimmed and then padded with '%' to the column width. For
 			// example, "Ana" padded to 60 becomes "Ana" followed by 57 '%' characters, which in a
