@@ -633,7 +633,7 @@ namespace GeneXus.Programs {
 			if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV84Perdawwds_1_filterfulltext)) )
 			{
 				// This is the first condition added, so sWhereString is always empty at this point
-				// and the branch below is the one that runs.
+				// and the else branch below is the one that runs.
 				if ( StringUtil.StrCmp("", sWhereString) != 0 )
 				{
 					// Each alternative only puts '%' in front of the value, so the match is "ends

@@ -97,7 +97,7 @@ namespace GeneXus.Programs {
 					// positional slot. Adding or removing an alternative here means changing the
 					// slot count, the flag indexes and the parameter table as well. Only a leading
 					// '%' is added inside the SQL, so any trailing wildcard must already be part
-					// of the bound value. Fixed labels such as store or brand names are matched
+					// of the bound value. Fixed labels such as reseller or brand names are matched
 					// against the text and then tied to a code or stored value. This lets a user
 					// find rows by the displayed name. The labels '(marca)' and '(motivo perda)'
 					// match rows whose brand or reason is blank. Price and volume are matched on
@@ -256,7 +256,7 @@ namespace GeneXus.Programs {
 			{
 				GXv_int2[45] = 1;
 			}
-			// The store list is written into the SQL as literal values, not placeholders. For that
+			// The reseller list is written into the SQL as literal values, not placeholders. For that
 			// reason it has no flag slot, and the slot numbering continues without a gap. An empty
 			// collection adds no condition.
 			if ( AV101Perdawwds_8_tfperdarevenda_sels_Count > 0 )
@@ -518,7 +518,7 @@ namespace GeneXus.Programs {
 			{
 				GXv_int2[61] = 1;
 			}
-			// Brands, like stores, are inlined through ValueList and use no parameter slot.
+			// Brands, like resellers, are inlined through ValueList and use no parameter slot.
 			if ( AV118Perdawwds_25_tfperdamarca_sels_Count > 0 )
 			{
 				if ( StringUtil.StrCmp("", sWhereString) != 0 )
