@@ -142,23 +142,18 @@ namespace GeneXus.WebControls
 			return i < list.Length ? list[i] : "";
 		}
 
-		static string E( string s )
-		{
-			return GxWebStd.Encode(s);
-		}
-
 		static string Button( string caption, string onclick, bool enabled )
 		{
-			return "<button type=\"button\"" + (enabled ? " onclick=\"" + E(onclick) + "\"" : " disabled") + ">" + E(caption) + "</button>";
+			return "<button type=\"button\"" + (enabled ? " onclick=\"" + GxWebStd.Encode(onclick) + "\"" : " disabled") + ">" + GxWebStd.Encode(caption) + "</button>";
 		}
 
 		public void Render( IGxContext context, string controlType, string internalName, string containerName )
 		{
-			StringBuilder sb = new StringBuilder("<div id=\"" + E(containerName) + "\" class=\"" + E(Get("Class")) + "\">");
+			StringBuilder sb = new StringBuilder("<div id=\"" + GxWebStd.Encode(containerName) + "\" class=\"" + GxWebStd.Encode(Get("Class")) + "\">");
 			switch ( controlType )
 			{
 				case "dvelop.gxbootstrap.panel_al":
-					sb.Append("<h1>").Append(E(Get("Title"))).Append("</h1>");
+					sb.Append("<h1>").Append(GxWebStd.Encode(Get("Title"))).Append("</h1>");
 					break;
 				case "dvelop.dvpaginationbar":
 					RenderPaginationBar(sb, internalName);
@@ -186,10 +181,10 @@ namespace GeneXus.WebControls
 			Int32.TryParse(Get("Currentpage"), out current);
 			Int32.TryParse(Get("Pagecount"), out count);
 			string field = name + "_Selectedpage";
-			sb.Append("<input type=\"hidden\" name=\"").Append(E(field)).Append("\" value=\"\">");
+			sb.Append("<input type=\"hidden\" name=\"").Append(GxWebStd.Encode(field)).Append("\" value=\"\">");
 			if ( count <= 0 )
 			{
-				sb.Append("<span>").Append(E(Get("Emptygridcaption"))).Append("</span>");
+				sb.Append("<span>").Append(GxWebStd.Encode(Get("Emptygridcaption"))).Append("</span>");
 				return;
 			}
 			Func<string, string> go = page => "gx_set('" + field + "','" + page + "');" + GxWebStd.PostEvent(name.ToUpperInvariant() + ".CHANGEPAGE");
@@ -200,7 +195,7 @@ namespace GeneXus.WebControls
 				sb.Append(Button(p.ToString(), go(p.ToString()), p != current));
 			sb.Append(Button(Get("Next"), go("Next"), current < count));
 			sb.Append(Button(Get("Last"), go("Last"), current < count));
-			sb.Append(" <span>").Append(E(Get("Caption").Replace("<CURRENT_PAGE>", current.ToString()).Replace("<TOTAL_PAGES>", count.ToString()))).Append("</span>");
+			sb.Append(" <span>").Append(GxWebStd.Encode(Get("Caption").Replace("<CURRENT_PAGE>", current.ToString()).Replace("<TOTAL_PAGES>", count.ToString()))).Append("</span>");
 		}
 
 		static string Js( string s )
@@ -210,16 +205,16 @@ namespace GeneXus.WebControls
 
 		void RenderColumnsSelector( StringBuilder sb, string name )
 		{
-			sb.Append("<input type=\"hidden\" name=\"").Append(E(name + "_Columnsselectorvalues")).Append("\" value=\"\">");
+			sb.Append("<input type=\"hidden\" name=\"").Append(GxWebStd.Encode(name + "_Columnsselectorvalues")).Append("\" value=\"\">");
 			JArray columns = new JArray();
 			try { columns = (JArray)JObject.Parse(Get("Columnsselectorvalues"))["Columns"] ?? new JArray(); } catch ( Exception ) { }
 			string panel = name + "_Panel";
-			sb.Append("<details id=\"").Append(E(panel)).Append("\" data-columns=\"").Append(E(Get("Columnsselectorvalues"))).Append("\"><summary>").Append(E(Get("Caption"))).Append("</summary>");
+			sb.Append("<details id=\"").Append(GxWebStd.Encode(panel)).Append("\" data-columns=\"").Append(GxWebStd.Encode(Get("Columnsselectorvalues"))).Append("\"><summary>").Append(GxWebStd.Encode(Get("Caption"))).Append("</summary>");
 			foreach ( JToken c in columns )
 			{
 				string title = (string)c["Displayname"];
-				sb.Append("<label><input type=\"checkbox\" name=\"").Append(E(name + "_Column")).Append("\" value=\"").Append(E((string)c["Columnname"])).Append("\"")
-					.Append((bool?)c["Isvisible"] == true ? " checked" : "").Append(">").Append(E(String.IsNullOrEmpty(title) ? (string)c["Columnname"] : title)).Append("</label><br>");
+				sb.Append("<label><input type=\"checkbox\" name=\"").Append(GxWebStd.Encode(name + "_Column")).Append("\" value=\"").Append(GxWebStd.Encode((string)c["Columnname"])).Append("\"")
+					.Append((bool?)c["Isvisible"] == true ? " checked" : "").Append(">").Append(GxWebStd.Encode(String.IsNullOrEmpty(title) ? (string)c["Columnname"] : title)).Append("</label><br>");
 			}
 			sb.Append(Button("Aplicar", "var d=document.getElementById(" + Js(panel) + "),o=JSON.parse(d.getAttribute('data-columns')),b=d.querySelectorAll('input[type=checkbox]');" +
 				"o.Columns.forEach(function(c,i){c.Isvisible=b[i].checked;});gx_set(" + Js(name + "_Columnsselectorvalues") + ",JSON.stringify(o));" + GxWebStd.PostEvent(name.ToUpperInvariant() + ".ONCOLUMNSCHANGED"), true));
@@ -230,10 +225,10 @@ namespace GeneXus.WebControls
 
 		void RenderOptions( StringBuilder sb, string name )
 		{
-			sb.Append("<input type=\"hidden\" name=\"").Append(E(name + "_Activeeventkey")).Append("\" value=\"\">");
+			sb.Append("<input type=\"hidden\" name=\"").Append(GxWebStd.Encode(name + "_Activeeventkey")).Append("\" value=\"\">");
 			JArray options = new JArray();
 			try { options = JArray.Parse(Get("Dropdownoptionsdata")); } catch ( Exception ) { }
-			sb.Append("<details class=\"DDO\"><summary>").Append(E(Get("Caption"))).Append("</summary>");
+			sb.Append("<details class=\"DDO\"><summary>").Append(GxWebStd.Encode(Get("Caption"))).Append("</summary>");
 			foreach ( JToken o in options )
 				sb.Append("<br>").Append(Button((string)o["Title"], "gx_set(" + Js(name + "_Activeeventkey") + "," + Js((string)o["Eventkey"]) + ");" + GxWebStd.PostEvent(name.ToUpperInvariant() + ".ONOPTIONCLICKED"), true));
 			sb.Append("</details>");
@@ -248,10 +243,10 @@ namespace GeneXus.WebControls
 		void RenderDropDowns( StringBuilder sb, string name )
 		{
 			foreach ( string f in new[] { "Activeeventkey", "Selectedcolumn", "Filteredtext_get", "Filteredtextto_get", "Selectedvalue_get" } )
-				sb.Append("<input type=\"hidden\" name=\"").Append(E(name + "_" + f)).Append("\" value=\"\">");
+				sb.Append("<input type=\"hidden\" name=\"").Append(GxWebStd.Encode(name + "_" + f)).Append("\" value=\"\">");
 			Func<string, string[]> list = p => Get(p).Split('|');
 			string[] ids = list("Columnids"), titles = list("Caption"), sorts = list("Columnssortvalues"), filters = list("Includefilter"),
-				types = list("Filtertype"), ranges = list("Filterisrange"), datalists = list("Includedatalist"), listTypes = list("Datalisttype"),
+				ranges = list("Filterisrange"), datalists = list("Includedatalist"), listTypes = list("Datalisttype"),
 				fixedValues = list("Datalistfixedvalues"), texts = list("Filteredtext_set"), textsTo = list("Filteredtextto_set"), selected = list("Selectedvalue_set");
 			string[] sorted = Get("Sortedstatus").Split(':');
 			for ( int i = 0; i < ids.Length; i++ )
@@ -259,14 +254,14 @@ namespace GeneXus.WebControls
 				string col = ids[i], prefix = name + "_" + col + "_";
 				string js = "gx_ddo('" + name + "','" + col + "',";
 				string mark = (sorted.Length == 2 && sorted[0].Trim() == Item(sorts, i)) ? (sorted[1] == "DSC" ? " \u25bc" : " \u25b2") : "";
-				sb.Append("\n<details class=\"DDO\" id=\"").Append(E(prefix + "DDO")).Append("\"><summary>").Append(E(Item(titles, i) + mark)).Append("</summary>");
+				sb.Append("\n<details class=\"DDO\" id=\"").Append(GxWebStd.Encode(prefix + "DDO")).Append("\"><summary>").Append(GxWebStd.Encode(Item(titles, i) + mark)).Append("</summary>");
 				sb.Append(Button("\u25b2", js + "'<#OrderASC#>','" + Item(sorts, i) + "')", true));
 				sb.Append(Button("\u25bc", js + "'<#OrderDSC#>','" + Item(sorts, i) + "')", true));
 				if ( Item(filters, i) == "T" )
 				{
-					sb.Append("<br><input type=\"text\" name=\"").Append(E(prefix + "Filteredtext")).Append("\" value=\"").Append(E(Item(texts, i))).Append("\" placeholder=\"").Append(Item(ranges, i) == "T" ? "De" : "Contém").Append("\">");
+					sb.Append("<br><input type=\"text\" name=\"").Append(GxWebStd.Encode(prefix + "Filteredtext")).Append("\" value=\"").Append(GxWebStd.Encode(Item(texts, i))).Append("\" placeholder=\"").Append(Item(ranges, i) == "T" ? "De" : "Contém").Append("\">");
 					if ( Item(ranges, i) == "T" )
-						sb.Append("<input type=\"text\" name=\"").Append(E(prefix + "Filteredtextto")).Append("\" value=\"").Append(E(Item(textsTo, i))).Append("\" placeholder=\"Até\">");
+						sb.Append("<input type=\"text\" name=\"").Append(GxWebStd.Encode(prefix + "Filteredtextto")).Append("\" value=\"").Append(GxWebStd.Encode(Item(textsTo, i))).Append("\" placeholder=\"Até\">");
 				}
 				if ( Item(datalists, i) == "T" && Item(listTypes, i) == "FixedValues" )
 				{
@@ -276,13 +271,13 @@ namespace GeneXus.WebControls
 					{
 						int colon = pair.IndexOf(':');
 						string code = colon < 0 ? pair : pair.Substring(0, colon), text = colon < 0 ? pair : pair.Substring(colon + 1);
-						sb.Append("<br><label><input type=\"checkbox\" name=\"").Append(E(prefix + "Sel")).Append("\" value=\"").Append(E(code)).Append("\"")
-							.Append(chosen.Contains(code) ? " checked" : "").Append(">").Append(E(text)).Append("</label>");
+						sb.Append("<br><label><input type=\"checkbox\" name=\"").Append(GxWebStd.Encode(prefix + "Sel")).Append("\" value=\"").Append(GxWebStd.Encode(code)).Append("\"")
+							.Append(chosen.Contains(code) ? " checked" : "").Append(">").Append(GxWebStd.Encode(text)).Append("</label>");
 					}
 				}
 				else if ( Item(datalists, i) == "T" )
 				{
-					sb.Append("<br><input type=\"text\" name=\"").Append(E(prefix + "Selectedvalue")).Append("\" value=\"").Append(E(Item(selected, i))).Append("\" placeholder=\"Valor exato\">");
+					sb.Append("<br><input type=\"text\" name=\"").Append(GxWebStd.Encode(prefix + "Selectedvalue")).Append("\" value=\"").Append(GxWebStd.Encode(Item(selected, i))).Append("\" placeholder=\"Valor exato\">");
 				}
 				if ( Item(filters, i) == "T" || Item(datalists, i) == "T" )
 					sb.Append("<br>").Append(Button("Filtrar", js + "'<#Filter#>','')", true));

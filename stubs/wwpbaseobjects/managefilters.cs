@@ -40,21 +40,19 @@ namespace GeneXus.Programs.wwpbaseobjects
 			return list.FirstOrDefault(f => String.Equals((string)f["Name"], name, StringComparison.Ordinal));
 		}
 
-		static string E( string s ) { return HttpUtility.HtmlEncode(s ?? ""); }
-
 		internal static void Page( HttpContext context, string title, string body )
 		{
 			context.Response.ContentType = "text/html";
 			context.Response.Charset = "utf-8";
-			context.Response.Write("<!DOCTYPE html><html><head><meta charset=\"utf-8\"><title>" + E(title) + "</title></head><body><h1>" + E(title) + "</h1>" + body + "</body></html>");
+			context.Response.Write("<!DOCTYPE html><html><head><meta charset=\"utf-8\"><title>" + Encode(title) + "</title></head><body><h1>" + Encode(title) + "</h1>" + body + "</body></html>");
 		}
 
 		internal static string Hidden( HttpRequest r, params string[] names )
 		{
-			return String.Concat(names.Select(n => "<input type=\"hidden\" name=\"" + n + "\" value=\"" + E(r[n] ?? "") + "\">"));
+			return String.Concat(names.Select(n => "<input type=\"hidden\" name=\"" + n + "\" value=\"" + Encode(r[n] ?? "") + "\">"));
 		}
 
-		internal static string Encode( string s ) { return E(s); }
+		internal static string Encode( string s ) { return HttpUtility.HtmlEncode(s ?? ""); }
 
 		/// <summary>The page to return to: a link to a page of this site (NAME.aspx, with its query), else the site's root.</summary>
 		internal static string Back( HttpRequest r )
