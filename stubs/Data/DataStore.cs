@@ -329,19 +329,19 @@ namespace GeneXus.Data.NTier
 			foreach ( KeyValuePair<int, object> v in values )
 			{
 				Object[] decl = DeclaredFor(v.Key);
-				NpgsqlParameter p = new NpgsqlParameter("p" + v.Key, Convert(v.Value, decl));
+				NpgsqlParameter p = new NpgsqlParameter("p" + v.Key, ToDbValue(v.Value, decl));
 				if ( decl != null )
 					p.NpgsqlDbType = (NpgsqlDbType)decl[1];
 				cmd.Parameters.Add(p);
 			}
 		}
 
-		static object Convert( object value, Object[] decl )
+		static object ToDbValue( object value, Object[] decl )
 		{
 			if ( value == null )
 				return DBNull.Value;
 			if ( decl != null && (NpgsqlDbType)decl[1] == NpgsqlDbType.Numeric )
-				return System.Convert.ToDecimal(value, CultureInfo.InvariantCulture);
+				return Convert.ToDecimal(value, CultureInfo.InvariantCulture);
 			if ( decl != null && (NpgsqlDbType)decl[1] == NpgsqlDbType.Date && value is DateTime && (DateTime)value == DateTime.MinValue )
 				return DBNull.Value;
 			return value;
@@ -372,7 +372,7 @@ namespace GeneXus.Data.NTier
 		public string getString( int column, int length )
 		{
 			object v = Value(column);
-			return v == null ? "" : System.Convert.ToString(v, CultureInfo.InvariantCulture);
+			return v == null ? "" : Convert.ToString(v, CultureInfo.InvariantCulture);
 		}
 
 		public string getVarchar( int column )
@@ -383,25 +383,25 @@ namespace GeneXus.Data.NTier
 		public double getDouble( int column )
 		{
 			object v = Value(column);
-			return v == null ? 0 : System.Convert.ToDouble(v, CultureInfo.InvariantCulture);
+			return v == null ? 0 : Convert.ToDouble(v, CultureInfo.InvariantCulture);
 		}
 
 		public short getShort( int column )
 		{
 			object v = Value(column);
-			return v == null ? (short)0 : System.Convert.ToInt16(v, CultureInfo.InvariantCulture);
+			return v == null ? (short)0 : Convert.ToInt16(v, CultureInfo.InvariantCulture);
 		}
 
 		public long getLong( int column )
 		{
 			object v = Value(column);
-			return v == null ? 0 : System.Convert.ToInt64(v, CultureInfo.InvariantCulture);
+			return v == null ? 0 : Convert.ToInt64(v, CultureInfo.InvariantCulture);
 		}
 
 		public DateTime getGXDate( int column )
 		{
 			object v = Value(column);
-			return v == null ? DateTime.MinValue : System.Convert.ToDateTime(v, CultureInfo.InvariantCulture).Date;
+			return v == null ? DateTime.MinValue : Convert.ToDateTime(v, CultureInfo.InvariantCulture).Date;
 		}
 
 		public Guid getGuid( int column )
