@@ -142,7 +142,7 @@ namespace GeneXus.Application
 		}
 	}
 
-	/// <summary>Date and number formats of the application (day/month/year).</summary>
+	/// <summary>Date formats of the application (day/month/year).</summary>
 	public partial class LocalUtil
 	{
 		/// <summary>

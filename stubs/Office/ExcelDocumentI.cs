@@ -2,7 +2,6 @@
 // over EPPlus 4.5.3.3 from its callers; not the vendor's code. Errors are not thrown: they set
 // ErrCode and ErrDescription, which the callers check.
 using System;
-using System.Drawing;
 using System.IO;
 using GeneXus.Application;
 using OfficeOpenXml;

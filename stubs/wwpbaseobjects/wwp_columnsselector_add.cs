@@ -14,7 +14,7 @@ namespace GeneXus.Programs.wwpbaseobjects
 			IsMain = false;
 		}
 
-		/// <summary>Appends a column named (and titled) aP1_ColumnName, shown or not.</summary>
+		/// <summary>Appends a column named aP1_ColumnName, with no display name, shown or not.</summary>
 		public void execute( ref SdtWWPColumnsSelector aP0_ColumnsSelector, string aP1_ColumnName, bool aP2_IsVisible )
 		{
 			SdtWWPColumnsSelector_Column column = new SdtWWPColumnsSelector_Column(context);
