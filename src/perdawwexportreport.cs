@@ -473,7 +473,7 @@ namespace GeneXus.Programs {
 				}
 				PrintFilterLine( ) ;
 			}
-			// A blank space separates the filter block from the column titles.
+			// When a filter line was printed, a blank space separates it from the column titles.
 			if ( P_line > 44 )
 			{
 				P_line = (float)(P_line+6);
